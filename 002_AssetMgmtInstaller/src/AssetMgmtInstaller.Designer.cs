@@ -1,0 +1,7 @@
+namespace AssetMgmtInstaller
+{
+    public partial class AssetMgmtInstaller
+    {
+        private System.ComponentModel.IContainer components = null;
+    }
+}
