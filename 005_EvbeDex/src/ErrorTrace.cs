@@ -42,6 +42,7 @@ namespace EvbeDex
         
          // set application name
          gsAppName =  sApplication;
+         m_elEventLog = new EventLog("Application", ".", sApplication);
 
          // set up to write to file for TraceLevel other than Off.
          if(m_tsTraceSwitch.Level.ToString() != TraceLevel.Off.ToString() )

@@ -45,6 +45,7 @@ namespace ELDENIA.Common.Exceptions
             // This is stored in a static field, so the most recently constructed instance decides
             // which decryption path DecryptConnectionString uses for every instance.
             gsAppName = sApplication; 
+            m_elEventLog = new EventLog("Application", ".", sApplication);
 
 			if (m_tsTraceSwitch.Level != TraceLevel.Off) 
 			{

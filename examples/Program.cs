@@ -1,0 +1,32 @@
+using System;
+
+namespace Examples
+{
+    /// <summary>
+    /// One short example per part, chosen by the first argument.
+    /// </summary>
+    public static class Program
+    {
+        [STAThread]
+        public static int Main(string[] asArgs)
+        {
+            string lsExample = asArgs.Length > 0 ? asArgs[0].ToLower() : String.Empty;
+
+            switch (lsExample)
+            {
+                case "installer":
+                    InstallerExample.Run();
+                    return 0;
+                case "common":
+                    CommonExample.Run(asArgs);
+                    return 0;
+                case "evbedex":
+                    EvbeDexExample.Run();
+                    return 0;
+                default:
+                    Console.WriteLine("Usage: Examples.exe installer|common|evbedex");
+                    return 1;
+            }
+        }
+    }
+}
