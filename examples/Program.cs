@@ -14,6 +14,9 @@ namespace Examples
 
             switch (lsExample)
             {
+                case "controls":
+                    ControlsExample.Run(asArgs);
+                    return 0;
                 case "installer":
                     InstallerExample.Run();
                     return 0;
@@ -24,7 +27,7 @@ namespace Examples
                     EvbeDexExample.Run();
                     return 0;
                 default:
-                    Console.WriteLine("Usage: Examples.exe installer|common|evbedex");
+                    Console.WriteLine("Usage: Examples.exe controls|installer|common|evbedex");
                     return 1;
             }
         }
