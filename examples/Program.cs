@@ -17,6 +17,9 @@ namespace Examples
                 case "controls":
                     ControlsExample.Run(asArgs);
                     return 0;
+                case "scanner":
+                    ScannerExample.Run(asArgs);
+                    return 0;
                 case "installer":
                     InstallerExample.Run();
                     return 0;
@@ -27,7 +30,7 @@ namespace Examples
                     EvbeDexExample.Run();
                     return 0;
                 default:
-                    Console.WriteLine("Usage: Examples.exe controls|installer|common|evbedex");
+                    Console.WriteLine("Usage: Examples.exe controls|scanner|installer|common|evbedex");
                     return 1;
             }
         }

@@ -1,0 +1,102 @@
+// Stand-in for the ActiveX scanner control AxOposScanner_1_9_Lib.AxOPOSScanner (the KioskLine scanner): a
+// device, not to be had here. Only the members BririVikControl calls; the scans come from the file
+// that the device name given to Open names (see ScanSource).
+using System;
+using System.Windows.Forms;
+using ScannerStandIns;
+
+namespace AxOposScanner_1_9_Lib
+{
+    public delegate void _IOPOSScannerEvents_DataEventEventHandler(object sender, _IOPOSScannerEvents_DataEventEvent e);
+
+    /// <summary>
+    /// Arguments of the DataEvent; status carries the OPOS status of the read.
+    /// </summary>
+    public class _IOPOSScannerEvents_DataEventEvent
+    {
+        public int status;
+
+        public _IOPOSScannerEvents_DataEventEvent(int status)
+        {
+            this.status = status;
+        }
+    }
+
+    /// <summary>
+    /// Scanner control: Open names the scan file, ClaimDevice and DeviceEnabled make it ready, and each
+    /// barcode raises DataEvent with ScanData set while DataEventEnabled is true.
+    /// </summary>
+    public class AxOPOSScanner : Control
+    {
+        private readonly ScanSource goSource;
+        private string gsScanData = String.Empty;
+        private bool gfDecodeData;
+
+        public event _IOPOSScannerEvents_DataEventEventHandler DataEvent;
+
+        public AxOPOSScanner()
+        {
+            goSource = new ScanSource(delegate(string asBarcode)
+            {
+                gsScanData = asBarcode;
+                if (DataEvent != null) DataEvent(this, new _IOPOSScannerEvents_DataEventEvent(0));
+            });
+        }
+
+        public string ScanData
+        {
+            get { return gsScanData; }
+        }
+
+        /// <summary>
+        /// Whether ScanData holds the decoded label; the stand-in's barcodes are always plain text.
+        /// </summary>
+        public bool DecodeData
+        {
+            get { return gfDecodeData; }
+            set { gfDecodeData = value; }
+        }
+
+        public bool DeviceEnabled
+        {
+            get { return goSource.DeviceEnabled; }
+            set { goSource.DeviceEnabled = value && goSource.Claimed; }
+        }
+
+        public bool DataEventEnabled
+        {
+            get { return goSource.DataEventEnabled; }
+            set { goSource.DataEventEnabled = value && goSource.Opened; }
+        }
+
+        public int Open(string DeviceName)
+        {
+            goSource.Open(DeviceName);
+            return 0;
+        }
+
+        public int ClaimDevice(int Timeout)
+        {
+            goSource.Claimed = goSource.Opened;
+            return goSource.Claimed ? 0 : 101;
+        }
+
+        public int ReleaseDevice()
+        {
+            goSource.Claimed = goSource.DeviceEnabled = false;
+            return 0;
+        }
+
+        public int Close()
+        {
+            goSource.Close();
+            return 0;
+        }
+
+        protected override void Dispose(bool disposing)
+        {
+            goSource.Close();
+            base.Dispose(disposing);
+        }
+    }
+}
