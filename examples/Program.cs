@@ -20,6 +20,9 @@ namespace Examples
                 case "scanner":
                     ScannerExample.Run(asArgs);
                     return 0;
+                case "windowsui":
+                    WindowsUIExample.Run(asArgs);
+                    return 0;
                 case "installer":
                     InstallerExample.Run();
                     return 0;
@@ -30,7 +33,7 @@ namespace Examples
                     EvbeDexExample.Run();
                     return 0;
                 default:
-                    Console.WriteLine("Usage: Examples.exe controls|scanner|installer|common|evbedex");
+                    Console.WriteLine("Usage: Examples.exe controls|scanner|windowsui|installer|common|evbedex");
                     return 1;
             }
         }

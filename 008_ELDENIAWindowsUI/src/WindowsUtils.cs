@@ -306,9 +306,9 @@ namespace ELDENIA.WindowsUI
 
         public static void SetCBOMonths(ref ComboBox myCBO)
         {
-            // The table must hold DataItem and ViewItem columns.
-            myCBO.ValueMember = "DataItem";
-            myCBO.DisplayMember = "ViewItem";
+            // The months table holds Value and Text columns.
+            myCBO.ValueMember = "Value";
+            myCBO.DisplayMember = "Text";
             myCBO.DataSource = DataUtils.GetMonthsAsDataTable();
         }
 

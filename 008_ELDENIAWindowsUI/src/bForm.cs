@@ -752,7 +752,7 @@ namespace ELDENIA.WindowsUI
                 switch(this.ActiveControl.GetType().Name.ToUpper()) 
                 {
                     case "TEXTBOX":
-                    case "RSIMASKEDTEXTBOX":
+                    case "ELDENIAMASKEDTEXTBOX":
                         ((TextBox)this.ActiveControl).Copy();
                         break;
                     case "COMBOBOX":
@@ -794,7 +794,7 @@ namespace ELDENIA.WindowsUI
                 switch (this.ActiveControl.GetType().Name.ToUpper()) 
                 {
                     case "TEXTBOX":
-                    case "RSIMASKEDTEXTBOX":
+                    case "ELDENIAMASKEDTEXTBOX":
                         ((TextBox)this.ActiveControl).Cut();
                         break;
                     case "COMBOBOX":
@@ -855,7 +855,7 @@ namespace ELDENIA.WindowsUI
                             ((TextBox)this.ActiveControl).Paste();
                             break;
 
-                        case "RSIMASKEDTEXTBOX":
+                        case "ELDENIAMASKEDTEXTBOX":
                             ((TextBox)this.ActiveControl).Paste();
                             break;
                         case "COMBOBOX":

@@ -6,6 +6,12 @@ namespace ELDENIA.WindowsUI.Controls
 {  
     public class EldeniaModalTextBox : TextBox
     {
+        public EldeniaModalTextBox()
+        {
+            base.KeyDown += new System.Windows.Forms.KeyEventHandler(TextBox_KeyDown);
+            base.KeyPress += new System.Windows.Forms.KeyPressEventHandler(TextBox_KeyPress);
+        }
+
         public delegate void KeyPressEventHandler(object sender, KeyPressEventArgs e);
 		public new event KeyPressEventHandler KeyPress;
         
