@@ -23,6 +23,9 @@ namespace Examples
                 case "windowsui":
                     WindowsUIExample.Run(asArgs);
                     return 0;
+                case "printscreen":
+                    PrintingExample.Run(asArgs);
+                    return 0;
                 case "installer":
                     InstallerExample.Run();
                     return 0;
@@ -33,7 +36,7 @@ namespace Examples
                     EvbeDexExample.Run();
                     return 0;
                 default:
-                    Console.WriteLine("Usage: Examples.exe controls|scanner|windowsui|installer|common|evbedex");
+                    Console.WriteLine("Usage: Examples.exe controls|scanner|windowsui|printscreen|installer|common|evbedex");
                     return 1;
             }
         }
