@@ -1,6 +1,8 @@
 using System;
 using System.Collections;
+using System.Configuration;
 using System.Data;
+using System.Data.SqlClient;
 using System.Diagnostics;
 using System.IO;
 using ELDENIA.Common;
@@ -18,6 +20,66 @@ namespace Examples
         {
             RunErrorTrace("ELDENIA.Common example");
             RunUtilities();
+            RunSettings(asArgs.Length > 1 ? asArgs[1] : ConfigurationManager.AppSettings["Settings.ConnectionString"]);
+        }
+
+        /// <summary>
+        /// Puts a setting row at each level through its own parameterised insert.
+        /// </summary>
+        public static void AddRow(string asConnection, string asType, string asKey, string asSetting, string asValue)
+        {
+            using (SqlConnection loConnection = new SqlConnection(asConnection))
+            using (SqlCommand loCommand = new SqlCommand("Insert Into Settings([type],[key],[setting],[value],[description],[editable]) Values(@type, @key, @setting, @value, @description, 1)", loConnection))
+            {
+                loCommand.Parameters.AddWithValue("@type", asType);
+                loCommand.Parameters.AddWithValue("@key", asKey);
+                loCommand.Parameters.AddWithValue("@setting", asSetting);
+                loCommand.Parameters.AddWithValue("@value", asValue);
+                loCommand.Parameters.AddWithValue("@description", "example row");
+                loConnection.Open();
+                loCommand.ExecuteNonQuery();
+            }
+        }
+
+        private static void RunSettings(string asConnection)
+        {
+            Console.WriteLine("== ELDENIASettings ==");
+            Console.WriteLine("connection: " + asConnection);
+            string lsSystem = "Assets-" + Guid.NewGuid().ToString("N").Substring(0, 6);
+            try
+            {
+                AddRow(asConnection, "global", "", "ReportServer", "reports.global.example");
+                AddRow(asConnection, "global", "", "PageSize", "50");
+                AddRow(asConnection, "system", lsSystem, "ReportServer", "reports.assets.example");
+                AddRow(asConnection, "machine", "KIOSK-7", "ReportServer", "reports.kiosk7.example");
+                AddRow(asConnection, "user", "jsmith", "Theme", "Grey");
+                AddRow(asConnection, "user", "someone-else", "Theme", "Blue");
+
+                ELDENIASettings loSettings = new ELDENIASettings(lsSystem, "KIOSK-7", "JSmith", asConnection);
+                Console.WriteLine("GetSetting(ReportServer) = " + loSettings.GetSetting("ReportServer") + "  (machine row wins over system and global)");
+                Console.WriteLine("GetSetting(REPORTSERVER, system) = " + loSettings.GetSetting("REPORTSERVER", "system"));
+                Console.WriteLine("GetSetting(ReportServer, global) = " + loSettings.GetSetting("ReportServer", "global"));
+                Console.WriteLine("GetSetting(Theme) = " + loSettings.GetSetting("Theme") + "  (user row for JSmith; key compared without case)");
+                Console.WriteLine("GetSetting(PageSize) = " + loSettings.GetSetting("PageSize") + "  (only a global row)");
+                try
+                {
+                    loSettings.GetSetting("Missing");
+                }
+                catch (Exception ex)
+                {
+                    Console.WriteLine("GetSetting(Missing) throws: " + ex.Message);
+                }
+
+                string lsNew = "Added-" + lsSystem;
+                Console.WriteLine("Exists(" + lsNew + ", add) = " + loSettings.Exists(lsNew, true, "yes"));
+                Console.WriteLine("Exists(" + lsNew + ") before Refresh = " + loSettings.Exists(lsNew, false, null));
+                loSettings.Refresh();
+                Console.WriteLine("Exists(" + lsNew + ") after Refresh = " + loSettings.Exists(lsNew, false, null) + ", GetSetting = " + loSettings.GetSetting(lsNew));
+            }
+            catch (Exception ex)
+            {
+                Console.WriteLine("ELDENIASettings failed: " + ex.GetType().Name + ": " + ex.Message + "  (is the SQL Server stand-in running? see README)");
+            }
         }
 
         /// <summary>
