@@ -26,6 +26,9 @@ namespace Examples
                 case "printscreen":
                     PrintingExample.Run(asArgs);
                     return 0;
+                case "norvovex":
+                    NorvoVexExample.Run();
+                    return 0;
                 case "installer":
                     InstallerExample.Run();
                     return 0;
@@ -36,7 +39,7 @@ namespace Examples
                     EvbeDexExample.Run();
                     return 0;
                 default:
-                    Console.WriteLine("Usage: Examples.exe controls|scanner|windowsui|printscreen|installer|common|evbedex");
+                    Console.WriteLine("Usage: Examples.exe controls|scanner|windowsui|printscreen|norvovex|installer|common|evbedex");
                     return 1;
             }
         }

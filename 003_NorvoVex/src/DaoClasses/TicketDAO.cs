@@ -168,15 +168,15 @@ namespace NorvoVex.DaoClasses
 			}
 			if(personSubmittedByInstance != null)
 			{
-				// Both person filters read PersonID. This one is matched against the SubmittedByID
+				// Both person filters read PersonID. This one is matched against the SubmittedBy
 				// column.
-				toReturn.Add(new FieldCompareValuePredicate(fieldsToReturn[(int)TicketFieldIndex.SubmittedByID], ComparisonOperator.Equal, ((PersonEntity)personSubmittedByInstance).PersonID));
+				toReturn.Add(new FieldCompareValuePredicate(fieldsToReturn[(int)TicketFieldIndex.SubmittedBy], ComparisonOperator.Equal, ((PersonEntity)personSubmittedByInstance).PersonID));
 			}
 			if(personServicedByInstance != null)
 			{
-				// The same PersonID key is matched against ServicedByID. Passing one person for
+				// The same PersonID key is matched against ServicedBy. Passing one person for
 				// both arguments finds tickets that the person both submitted and serviced.
-				toReturn.Add(new FieldCompareValuePredicate(fieldsToReturn[(int)TicketFieldIndex.ServicedByID], ComparisonOperator.Equal, ((PersonEntity)personServicedByInstance).PersonID));
+				toReturn.Add(new FieldCompareValuePredicate(fieldsToReturn[(int)TicketFieldIndex.ServicedBy], ComparisonOperator.Equal, ((PersonEntity)personServicedByInstance).PersonID));
 			}
 			// The expression may be empty. Callers add to it or run it as it is.
 			return toReturn;

@@ -375,7 +375,7 @@ namespace NorvoVex.EntityClasses
 		/// <summary>Tests the original field value for null in fieldIndex specified.</summary>
 		/// <returns>true if OriginalValue of field with name specified is null, false otherwise</returns>
 		/// <exception cref="TypeOfValueIsNotNullableException">Thrown when field doesn't support null values</exception>
-		public bool TestOriginalFieldValueForNull(NorvoVex.EntityClasses.LookupLocationFieldIndex fieldIndex)
+		public bool TestOriginalFieldValueForNull(NorvoVex.LookupLocationFieldIndex fieldIndex)
 		{
 			return ((IEntityFieldCore)Fields[(int)fieldIndex]).IsNull;
 		}
@@ -385,7 +385,7 @@ namespace NorvoVex.EntityClasses
 		/// <summary>Tests the current field value for null in fieldIndex specified.</summary>
 		/// <returns>true if CurrentValue of field with name specified is null, false otherwise</returns>
 		/// <exception cref="TypeOfValueIsNotNullableException">Thrown when field doesn't support null values</exception>
-		public bool TestCurrentFieldValueForNull(NorvoVex.EntityClasses.LookupLocationFieldIndex fieldIndex)
+		public bool TestCurrentFieldValueForNull(NorvoVex.LookupLocationFieldIndex fieldIndex)
 		{
 			return CheckIfCurrentFieldValueIsNull((int)fieldIndex);
 		}
