@@ -29,6 +29,12 @@ namespace Examples
                 case "norvovex":
                     NorvoVexExample.Run();
                     return 0;
+                case "updater":
+                    UpdaterExample.Run(asArgs);
+                    return 0;
+                case "reports":
+                    ReportsExample.Run(asArgs);
+                    return 0;
                 case "installer":
                     InstallerExample.Run();
                     return 0;
@@ -39,7 +45,7 @@ namespace Examples
                     EvbeDexExample.Run();
                     return 0;
                 default:
-                    Console.WriteLine("Usage: Examples.exe controls|scanner|windowsui|printscreen|norvovex|installer|common|evbedex");
+                    Console.WriteLine("Usage: Examples.exe controls|scanner|windowsui|printscreen|norvovex|updater|reports|installer|common|evbedex");
                     return 1;
             }
         }

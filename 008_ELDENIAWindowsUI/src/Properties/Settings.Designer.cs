@@ -25,7 +25,7 @@ namespace DorvaVia.Properties {
         [global::System.Configuration.ApplicationScopedSettingAttribute()]
         [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
         [global::System.Configuration.SpecialSettingAttribute(global::System.Configuration.SpecialSetting.WebServiceUrl)]
-        [global::System.Configuration.DefaultSettingValueAttribute("http://localhost:8091/AppUpdater.asmx")]
+        [global::System.Configuration.DefaultSettingValueAttribute("http://127.0.0.1:8091/AppUpdater.asmx")]
         public string ELDENIA_WindowsUI_AppUpdater_AppUpdaterWS_AppUpdater {
             get {
                 return ((string)(this["ELDENIA_WindowsUI_AppUpdater_AppUpdaterWS_AppUpdater"]));
