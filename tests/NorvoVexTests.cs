@@ -147,6 +147,28 @@ namespace Tests
         }
 
         [Fact]
+        public void ForeignKeyFilterOfAManyToOneFetchUsesTheRelatedKeys()
+        {
+            AssetEntity loAsset = new AssetEntity();
+            loAsset.AssetID = 17;
+            PersonEntity loPerson = new PersonEntity();
+            loPerson.PersonID = 5;
+            IEntityFields loFields = new AssetHistoryEntityFactory().CreateFields();
+            PredicateExpression loFilter = (PredicateExpression)typeof(NorvoVex.DaoClasses.AssetHistoryDAO)
+                .GetMethod("CreateFilterUsingForeignKeys", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic)
+                .Invoke(new NorvoVex.DaoClasses.AssetHistoryDAO(), new object[] { loAsset, null, loPerson, null, loFields });
+
+            Assert.Equal(2, loFilter.Count);
+            FieldCompareValuePredicate loByAsset = (FieldCompareValuePredicate)loFilter.Predicates[0].Value;
+            FieldCompareValuePredicate loByPerson = (FieldCompareValuePredicate)loFilter.Predicates[1].Value;
+            Assert.Equal("AssetID", loByAsset.FieldCore.Name);
+            Assert.Equal(17, loByAsset.Value);
+            Assert.Equal("CheckedInBy", loByPerson.FieldCore.Name);
+            Assert.Equal(5, loByPerson.Value);
+            Assert.Equal("AssetHistory", loByPerson.FieldCore.PersistenceInfo.SourceObjectName);
+        }
+
+        [Fact]
         public void CollectionsGiveTheirFactoryAndHoldEachEntityOnce()
         {
             AssetCollection loAssets = new AssetCollection();

@@ -207,12 +207,12 @@ namespace SD.LLBLGen.Pro.ORMSupportClasses
 
         protected virtual IDao CreateDAOInstance()
         {
-            throw new NotSupportedException("This collection has no DAO of its own; use a generated collection class.");
+            throw new InvalidOperationException("This collection has no DAO of its own; use a generated collection class.");
         }
 
         protected virtual ITransaction CreateTransaction(IsolationLevel levelOfIsolation, string name)
         {
-            throw new NotSupportedException("This collection has no transaction type of its own; use a generated collection class.");
+            throw new InvalidOperationException("This collection has no transaction type of its own; use a generated collection class.");
         }
 
         public bool GetMulti(IPredicate selectFilter)

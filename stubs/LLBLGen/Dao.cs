@@ -1,9 +1,11 @@
-// Replacement of the LLBLGen Pro runtime (see Fields.cs). This file: the data-access base class,
-// transactions and the query engine base. The persistence path is not rebuilt yet: whatever would
-// reach the database throws NotSupportedException.
+// Replacement of the LLBLGen Pro runtime (see Fields.cs). This file: the data-access base class
+// that runs the query engine's SQL through the connection, command and data adapter the
+// generated DAO hands over, and the transactions.
 using System;
+using System.Collections.Generic;
 using System.Data;
 using System.Data.Common;
+using System.Data.OleDb;
 
 namespace SD.LLBLGen.Pro.ORMSupportClasses
 {
@@ -23,7 +25,11 @@ namespace SD.LLBLGen.Pro.ORMSupportClasses
         int UpdateMulti(IEntity entityWithNewValues, ITransaction containingTransaction, IPredicate updateFilter, IRelationCollection relations);
     }
 
-    /// <summary>Base of the generated DAO classes: runs an entity's queries through its engine.</summary>
+    /// <summary>
+    /// Base of the generated DAO classes: builds each action's SQL with the entity's query engine
+    /// and runs it on the connection DetermineConnectionToUse gives (the transaction's, or a new
+    /// one that is opened and closed around the action).
+    /// </summary>
     public abstract class DaoBase : IDao
     {
         protected DaoBase(IInheritanceInfoProvider inheritanceInfoProviderToUse, DynamicQueryEngineBase dqeToUse, InheritanceHierarchyType typeOfInheritance, string entityName, IEntityFactory entityFactory)
@@ -44,54 +50,271 @@ namespace SD.LLBLGen.Pro.ORMSupportClasses
         protected abstract IDbConnection DetermineConnectionToUse(ITransaction transactionToUse);
         protected abstract DbDataAdapter CreateDataAdapter();
 
-        private static Exception NoDatabase()
+        #region Running commands
+
+        /// <summary>Runs the work on the transaction's connection, or on a connection of its own.</summary>
+        private T Run<T>(ITransaction transaction, Func<IDbConnection, T> work)
         {
-            return new NotSupportedException("The replacement LLBLGen runtime does not reach the database yet.");
+            IDbConnection connection = DetermineConnectionToUse(transaction);
+            bool ownConnection = transaction == null;
+            if (connection.State != ConnectionState.Open) connection.Open();
+            try
+            {
+                return work(connection);
+            }
+            finally
+            {
+                if (ownConnection)
+                {
+                    connection.Close();
+                    connection.Dispose();
+                }
+            }
         }
 
+        private static IDbCommand Command(Query query, IDbConnection connection, ITransaction transaction)
+        {
+            IDbCommand command = connection.CreateCommand();
+            command.CommandText = query.CommandText;
+            command.CommandTimeout = DynamicQueryEngineBase.CommandTimeOut;
+            if (transaction != null) command.Transaction = transaction.PhysicalTransaction;
+            foreach (KeyValuePair<IEntityFieldCore, object> pair in query.Parameters)
+            {
+                IDbDataParameter parameter = command.CreateParameter();
+                OleDbParameter oleDbParameter = parameter as OleDbParameter;
+                if (oleDbParameter != null && pair.Key.PersistenceInfo != null)
+                {
+                    oleDbParameter.OleDbType = (OleDbType)pair.Key.PersistenceInfo.SourceColumnDbType;
+                }
+                parameter.Value = pair.Value ?? DBNull.Value;
+                command.Parameters.Add(parameter);
+            }
+            return command;
+        }
+
+        private int ExecuteNonQuery(Query query, ITransaction transaction)
+        {
+            if (query == null) return 0;
+            return Run(transaction, delegate(IDbConnection connection)
+            {
+                using (IDbCommand command = Command(query, connection, transaction))
+                {
+                    return command.ExecuteNonQuery();
+                }
+            });
+        }
+
+        private static object ToFieldType(object value, Type dataType)
+        {
+            if (value == null || value == DBNull.Value) return null;
+            if (dataType.IsInstanceOfType(value)) return value;
+            return Convert.ChangeType(value, dataType, System.Globalization.CultureInfo.InvariantCulture);
+        }
+
+        /// <summary>
+        /// Reads each row into a field set from createFields (the fields in index order, then any
+        /// extra columns, which go into extraValues) and marks it fetched.
+        /// </summary>
+        private List<IEntityFields> ReadRows(Query query, ITransaction transaction, Func<IEntityFields> createFields, List<object[]> extraValues)
+        {
+            return Run(transaction, delegate(IDbConnection connection)
+            {
+                List<IEntityFields> rows = new List<IEntityFields>();
+                using (IDbCommand command = Command(query, connection, transaction))
+                using (IDataReader reader = command.ExecuteReader())
+                {
+                    int skip = query.RowsToSkip;
+                    while ((query.MaxRowsToReturn <= 0 || rows.Count < query.MaxRowsToReturn) && reader.Read())
+                    {
+                        if (skip-- > 0) continue;
+                        IEntityFields fields = createFields();
+                        for (int i = 0; i < fields.Count; i++)
+                        {
+                            object value = ToFieldType(reader.GetValue(i), fields[i].DataType);
+                            fields[i].ForcedCurrentValueWrite(value, value);
+                        }
+                        fields.State = EntityState.Fetched;
+                        fields.IsDirty = false;
+                        if (extraValues != null)
+                        {
+                            object[] extra = new object[reader.FieldCount - fields.Count];
+                            for (int i = 0; i < extra.Length; i++) extra[i] = reader.GetValue(fields.Count + i);
+                            extraValues.Add(extra);
+                        }
+                        rows.Add(fields);
+                    }
+                }
+                return rows;
+            });
+        }
+
+        /// <summary>New fetched entities made by the factory out of the rows.</summary>
+        private List<IEntity> ReadEntities(Query query, ITransaction transaction, IEntityFactory factory, List<object[]> extraValues)
+        {
+            List<IEntity> entities = new List<IEntity>();
+            foreach (IEntityFields fields in ReadRows(query, transaction, factory.CreateFields, extraValues))
+            {
+                entities.Add(factory.Create(fields));
+            }
+            return entities;
+        }
+
+        private static List<IEntityFieldCore> AllFields(IEntityFields fields)
+        {
+            List<IEntityFieldCore> toReturn = new List<IEntityFieldCore>();
+            foreach (IEntityField field in fields) toReturn.Add(field);
+            return toReturn;
+        }
+
+        private static string KeyOf(IEntity entity, List<string> fieldNames)
+        {
+            string key = string.Empty;
+            foreach (string name in fieldNames) key += "|" + Convert.ToString(entity.Fields[name].CurrentValue, System.Globalization.CultureInfo.InvariantCulture);
+            return key;
+        }
+
+        #endregion
+
+        #region Single entities
+
+        /// <summary>INSERT of the changed fields; an identity key is read back on the same connection.</summary>
         public virtual bool AddNew(IEntityFields fieldsToSave, ITransaction containingTransaction)
         {
-            throw NoDatabase();
+            Query query = DqeToUse.CreateInsertQuery(fieldsToSave);
+            return Run(containingTransaction, delegate(IDbConnection connection)
+            {
+                int inserted;
+                using (IDbCommand command = Command(query, connection, containingTransaction))
+                {
+                    inserted = command.ExecuteNonQuery();
+                }
+                foreach (IEntityField field in fieldsToSave)
+                {
+                    if (!field.PersistenceInfo.IsIdentity) continue;
+                    using (IDbCommand identity = Command(new Query { CommandText = DqeToUse.IdentityQuery(field.PersistenceInfo) }, connection, containingTransaction))
+                    {
+                        field.ForcedCurrentValueWrite(ToFieldType(identity.ExecuteScalar(), field.DataType));
+                    }
+                }
+                return inserted > 0;
+            });
         }
 
         public virtual bool UpdateExisting(IEntityFields fieldsToSave, ITransaction containingTransaction)
         {
-            throw NoDatabase();
+            return UpdateExisting(fieldsToSave, containingTransaction, null);
         }
 
+        /// <summary>UPDATE of the changed fields; false when no row with the key (and restriction) exists.</summary>
         public virtual bool UpdateExisting(IEntityFields fieldsToSave, ITransaction containingTransaction, IPredicate updateRestriction)
         {
-            throw NoDatabase();
+            Query query = DqeToUse.CreateUpdateQuery(fieldsToSave, updateRestriction);
+            return query == null || ExecuteNonQuery(query, containingTransaction) > 0;
         }
 
         public virtual bool DeleteExisting(IEntity entityToDelete, ITransaction containingTransaction)
         {
-            throw NoDatabase();
+            Query query = DqeToUse.CreateDeleteQuery(entityToDelete.Fields, DqeToUse.PrimaryKeyFilter(entityToDelete.Fields), null);
+            return ExecuteNonQuery(query, containingTransaction) > 0;
         }
 
+        /// <summary>
+        /// Reads the row with the entity's primary key into its fields; a missing row leaves the
+        /// entity new. The prefetch path then fills its related entities.
+        /// </summary>
         public virtual void FetchExisting(IEntity entityToFetch, ITransaction containingTransaction, IPrefetchPath prefetchPathToUse, Context contextToUse, ExcludeIncludeFieldsList excludedIncludedFields)
         {
-            throw NoDatabase();
+            IEntityFields fields = entityToFetch.Fields;
+            Query query = DqeToUse.CreateSelectQuery(AllFields(fields), DqeToUse.PrimaryKeyFilter(fields), null, null, null, 1, 0, 0, false);
+            if (ReadRows(query, containingTransaction, delegate { return fields; }, null).Count == 0) return;
+            if (contextToUse != null) contextToUse.Add(entityToFetch);
+            if (prefetchPathToUse != null) FetchPrefetchPath(new List<IEntity>(new IEntity[] { entityToFetch }), prefetchPathToUse, containingTransaction);
         }
+
+        #endregion
+
+        #region Collections
 
         public virtual bool GetMulti(ITransaction containingTransaction, IEntityCollection collectionToFill, long maxNumberOfItemsToReturn, ISortExpression sortClauses, IEntityFactory entityFactoryToUse, IPredicate selectFilter, IRelationCollection relations, int pageNumber, int pageSize)
         {
-            throw NoDatabase();
+            if (entityFactoryToUse != null) EntityFactoryToUse = entityFactoryToUse;
+            return PerformGetMultiAction(containingTransaction, collectionToFill, maxNumberOfItemsToReturn, sortClauses, selectFilter, relations, null, null, pageNumber, pageSize);
         }
 
         public virtual bool GetMulti(ITransaction containingTransaction, IEntityCollection collectionToFill, long maxNumberOfItemsToReturn, ISortExpression sortClauses, IEntityFactory entityFactoryToUse, IPredicate selectFilter, IRelationCollection relations, IPrefetchPath prefetchPathToUse)
         {
-            throw NoDatabase();
+            if (entityFactoryToUse != null) EntityFactoryToUse = entityFactoryToUse;
+            return PerformGetMultiAction(containingTransaction, collectionToFill, maxNumberOfItemsToReturn, sortClauses, selectFilter, relations, prefetchPathToUse, null, 0, 0);
+        }
+
+        /// <summary>
+        /// Fills the collection with the entities the filter selects over the joins, each entity
+        /// once, then fetches the prefetch path for them.
+        /// </summary>
+        protected bool PerformGetMultiAction(ITransaction containingTransaction, IEntityCollection collectionToFill, long maxNumberOfItemsToReturn, ISortExpression sortClauses, IPredicate selectFilter, IRelationCollection relations, IPrefetchPath prefetchPathToUse, ExcludeIncludeFieldsList excludedIncludedFields, int pageNumber, int pageSize)
+        {
+            IEntityFactory factory = EntityFactoryToUse ?? collectionToFill.EntityFactoryToUse;
+            IEntityFields fields = factory.CreateFields();
+            Query query = DqeToUse.CreateSelectQuery(AllFields(fields), selectFilter, relations, sortClauses, null, maxNumberOfItemsToReturn, pageNumber, pageSize, false);
+            List<IEntity> entities = ReadEntities(query, containingTransaction, factory, null);
+
+            List<string> keyNames = new List<string>();
+            foreach (IEntityField field in fields.PrimaryKeyFields) keyNames.Add(field.Name);
+            HashSet<string> seen = new HashSet<string>();
+            List<IEntity> added = new List<IEntity>();
+            foreach (IEntity entity in entities)
+            {
+                if (keyNames.Count > 0 && !seen.Add(KeyOf(entity, keyNames))) continue;
+                IEntity toAdd = collectionToFill.ActiveContext != null ? collectionToFill.ActiveContext.Get(entity) : entity;
+                if (collectionToFill.ParticipatesInTransaction) collectionToFill.Transaction.Add(toAdd);
+                collectionToFill.Add(toAdd);
+                added.Add(toAdd);
+            }
+            if (prefetchPathToUse != null && added.Count > 0) FetchPrefetchPath(added, prefetchPathToUse, containingTransaction);
+            return true;
+        }
+
+        /// <summary>The entity's rows as a DataTable, one column per field; paging skips rows.</summary>
+        protected DataTable PerformGetMultiAsDataTableAction(long maxNumberOfItemsToReturn, ISortExpression sortClauses, IPredicate selectFilter, IRelationCollection relations, int pageNumber, int pageSize)
+        {
+            Query query = DqeToUse.CreateSelectQuery(AllFields(EntityFactoryToUse.CreateFields()), selectFilter, relations, sortClauses, null, maxNumberOfItemsToReturn, pageNumber, pageSize, relations != null && relations.Count > 0);
+            return Run(null, delegate(IDbConnection connection)
+            {
+                DataTable table = new DataTable(EntityName);
+                using (IDbCommand command = Command(query, connection, null))
+                {
+                    DbDataAdapter adapter = CreateDataAdapter();
+                    adapter.SelectCommand = (DbCommand)command;
+                    adapter.Fill(query.RowsToSkip, (int)query.MaxRowsToReturn, table);
+                }
+                return table;
+            });
         }
 
         public virtual int GetDbCount(IEntityFields fields, ITransaction containingTransaction, IPredicate filter, IRelationCollection relations, IGroupByCollection groupByClause)
         {
-            throw NoDatabase();
+            Query query = DqeToUse.CreateRowCountQuery(fields, filter, relations, groupByClause);
+            return Run(containingTransaction, delegate(IDbConnection connection)
+            {
+                using (IDbCommand command = Command(query, connection, containingTransaction))
+                {
+                    return Convert.ToInt32(command.ExecuteScalar());
+                }
+            });
         }
 
+        /// <summary>The first field, with its aggregate, over the rows the filter selects.</summary>
         public virtual object GetScalar(IEntityFields fields, ITransaction containingTransaction, IPredicate filter, IRelationCollection relations, IGroupByCollection groupByClause)
         {
-            throw NoDatabase();
+            Query query = DqeToUse.CreateSelectQuery(new List<IEntityFieldCore>(new IEntityFieldCore[] { fields[0] }), filter, relations, null, groupByClause, 1, 0, 0, false);
+            return Run(containingTransaction, delegate(IDbConnection connection)
+            {
+                using (IDbCommand command = Command(query, connection, containingTransaction))
+                {
+                    object value = command.ExecuteScalar();
+                    return value == DBNull.Value ? null : value;
+                }
+            });
         }
 
         public virtual int DeleteMulti(ITransaction containingTransaction, IPredicate deleteFilter)
@@ -101,7 +324,7 @@ namespace SD.LLBLGen.Pro.ORMSupportClasses
 
         public virtual int DeleteMulti(ITransaction containingTransaction, IPredicate deleteFilter, IRelationCollection relations)
         {
-            throw NoDatabase();
+            return ExecuteNonQuery(DqeToUse.CreateDeleteQuery(EntityFactoryToUse.CreateFields(), deleteFilter, relations), containingTransaction);
         }
 
         public virtual int UpdateMulti(IEntity entityWithNewValues, ITransaction containingTransaction, IPredicate updateFilter)
@@ -109,33 +332,104 @@ namespace SD.LLBLGen.Pro.ORMSupportClasses
             return UpdateMulti(entityWithNewValues, containingTransaction, updateFilter, null);
         }
 
+        /// <summary>Sets the entity's changed fields on every row the filter selects.</summary>
         public virtual int UpdateMulti(IEntity entityWithNewValues, ITransaction containingTransaction, IPredicate updateFilter, IRelationCollection relations)
         {
-            throw NoDatabase();
+            return ExecuteNonQuery(DqeToUse.CreateUpdateMultiQuery(entityWithNewValues.Fields, updateFilter, relations), containingTransaction);
         }
 
-        protected bool PerformGetMultiAction(ITransaction containingTransaction, IEntityCollection collectionToFill, long maxNumberOfItemsToReturn, ISortExpression sortClauses, IPredicate selectFilter, IRelationCollection relations, IPrefetchPath prefetchPathToUse, ExcludeIncludeFieldsList excludedIncludedFields, int pageNumber, int pageSize)
+        #endregion
+
+        #region Prefetch paths
+
+        /// <summary>
+        /// Fetches each element's related entities for all the given entities in one query and
+        /// hands each to the entity it belongs to (SetRelatedEntityProperty); then the element's
+        /// own sub path for what it fetched.
+        /// </summary>
+        private void FetchPrefetchPath(List<IEntity> rootEntities, IPrefetchPath path, ITransaction transaction)
         {
-            throw NoDatabase();
+            foreach (IPrefetchPathElement element in path)
+            {
+                IEntityRelation relation = element.Relation;
+                IEntityFactory factory = element.RetrievalCollection.EntityFactoryToUse;
+                IEntityFields targetFields = factory.CreateFields();
+                List<IEntityFieldCore> select = AllFields(targetFields);
+                List<string> targetKeyNames = new List<string>();
+                foreach (IEntityField field in targetFields.PrimaryKeyFields) targetKeyNames.Add(field.Name);
+
+                // The field on the root side whose values select the related rows, and the column
+                // of the related rows that points back at the root.
+                IEntityFieldCore rootField;
+                IEntityFieldCore backField;
+                string backAlias = string.Empty;
+                IRelationCollection relations = null;
+                switch (element.TypeOfRelation)
+                {
+                    case RelationType.ManyToOne:
+                        rootField = relation.GetFKEntityFieldCore(0);
+                        backField = relation.GetPKEntityFieldCore(0);
+                        break;
+                    case RelationType.ManyToMany:
+                        rootField = relation.GetPKEntityFieldCore(0);
+                        backField = relation.GetFKEntityFieldCore(0);
+                        backAlias = relation.AliasEndEntity;
+                        relations = new RelationCollection();
+                        for (int i = 1; i < element.FilterRelations.Count; i++) relations.Add(element.FilterRelations[i]);
+                        break;
+                    default:
+                        rootField = relation.GetPKEntityFieldCore(0);
+                        backField = relation.GetFKEntityFieldCore(0);
+                        break;
+                }
+
+                List<object> keys = new List<object>();
+                foreach (IEntity root in rootEntities)
+                {
+                    object value = root.Fields[rootField.Name].CurrentValue;
+                    if (value != null && !keys.Contains(value)) keys.Add(value);
+                }
+                if (element.TypeOfRelation == RelationType.ManyToMany) select.Add(WithAlias(backField, backAlias));
+
+                List<IEntity> fetched = new List<IEntity>();
+                List<object[]> backValues = new List<object[]>();
+                if (keys.Count > 0)
+                {
+                    PredicateExpression filter = new PredicateExpression(new InPredicate(backField, backAlias, keys));
+                    if (element.Filter != null) filter.AddWithAnd(element.Filter);
+                    Query query = DqeToUse.CreateSelectQuery(select, filter, relations, element.Sorter, null, element.MaxAmountOfItemsToReturn, 0, 0, false);
+                    fetched = ReadEntities(query, transaction, factory, backValues);
+                }
+
+                List<IEntity> handedOn = new List<IEntity>();
+                foreach (IEntity root in rootEntities)
+                {
+                    object rootValue = root.Fields[rootField.Name].CurrentValue;
+                    bool any = false;
+                    HashSet<string> handedKeys = new HashSet<string>();
+                    for (int i = 0; i < fetched.Count; i++)
+                    {
+                        object back = element.TypeOfRelation == RelationType.ManyToMany ? ToFieldType(backValues[i][0], backField.DataType) : fetched[i].Fields[backField.Name].CurrentValue;
+                        if (rootValue == null || !rootValue.Equals(back)) continue;
+                        if (!handedKeys.Add(KeyOf(fetched[i], targetKeyNames))) continue;
+                        root.SetRelatedEntityProperty(element.PropertyName, fetched[i]);
+                        if (!handedOn.Contains(fetched[i])) handedOn.Add(fetched[i]);
+                        any = true;
+                    }
+                    if (!any && element.TypeOfRelation != RelationType.ManyToOne) root.SetRelatedEntityProperty(element.PropertyName, null);
+                }
+                if (element.SubPath != null && handedOn.Count > 0) FetchPrefetchPath(handedOn, element.SubPath, transaction);
+            }
         }
 
-        protected DataTable PerformGetMultiAsDataTableAction(long maxNumberOfItemsToReturn, ISortExpression sortClauses, IPredicate selectFilter, IRelationCollection relations, int pageNumber, int pageSize)
+        private static IEntityFieldCore WithAlias(IEntityFieldCore field, string alias)
         {
-            throw NoDatabase();
+            IEntityField toReturn = ((IEntityField)field).Clone();
+            toReturn.ObjectAlias = alias;
+            return toReturn;
         }
-    }
 
-    /// <summary>Base of the database-specific query engines.</summary>
-    public abstract class DynamicQueryEngineBase
-    {
-        private static int _commandTimeOut = 30;
-
-        /// <summary>Seconds a command may run.</summary>
-        public static int CommandTimeOut
-        {
-            get { return _commandTimeOut; }
-            set { _commandTimeOut = value; }
-        }
+        #endregion
     }
 
     public interface ITransaction : IDisposable
@@ -150,13 +444,22 @@ namespace SD.LLBLGen.Pro.ORMSupportClasses
         void Rollback();
     }
 
-    /// <summary>An ADO.NET transaction on its own connection. Not rebuilt yet: starting one
-    /// throws NotSupportedException.</summary>
+    /// <summary>
+    /// A transaction on a connection of its own: the constructor opens the connection and begins
+    /// the physical transaction; Commit and Rollback end both and tell the enlisted elements.
+    /// </summary>
     public abstract class TransactionBase : ITransaction
     {
+        private readonly List<ITransactionalElement> _elements = new List<ITransactionalElement>();
+        private bool _ended;
+
         protected TransactionBase(IsolationLevel transactionIsolationLevel, string name)
         {
-            throw new NotSupportedException("The replacement LLBLGen runtime does not start database transactions yet.");
+            TransactionIsolationLevel = transactionIsolationLevel;
+            Name = name;
+            ConnectionToUse = CreateConnection();
+            ConnectionToUse.Open();
+            PhysicalTransaction = CreatePhysicalTransaction();
         }
 
         public IDbConnection ConnectionToUse { get; private set; }
@@ -167,45 +470,110 @@ namespace SD.LLBLGen.Pro.ORMSupportClasses
         protected abstract IDbConnection CreateConnection();
         protected abstract IDbTransaction CreatePhysicalTransaction();
 
-        public void Add(ITransactionalElement elementToAdd) { }
-        public void Remove(ITransactionalElement elementToRemove) { }
-        public void Commit() { }
-        public void Rollback() { }
-        public void Dispose() { }
+        public void Add(ITransactionalElement elementToAdd)
+        {
+            if (_elements.Contains(elementToAdd)) return;
+            _elements.Add(elementToAdd);
+            elementToAdd.Transaction = this;
+        }
+
+        public void Remove(ITransactionalElement elementToRemove)
+        {
+            if (_elements.Remove(elementToRemove)) elementToRemove.Transaction = null;
+        }
+
+        public void Commit()
+        {
+            PhysicalTransaction.Commit();
+            End(true);
+        }
+
+        public void Rollback()
+        {
+            PhysicalTransaction.Rollback();
+            End(false);
+        }
+
+        private void End(bool committed)
+        {
+            _ended = true;
+            foreach (ITransactionalElement element in _elements.ToArray())
+            {
+                if (committed) element.TransactionCommit(); else element.TransactionRollback();
+            }
+            _elements.Clear();
+            ConnectionToUse.Close();
+        }
+
+        /// <summary>A transaction neither committed nor rolled back is rolled back.</summary>
+        public void Dispose()
+        {
+            if (!_ended) Rollback();
+            ConnectionToUse.Dispose();
+        }
     }
 
-    /// <summary>A COM+ (distributed) transaction. Not rebuilt yet: starting one throws
-    /// NotSupportedException.</summary>
+    /// <summary>
+    /// A COM+ (distributed) transaction: the work runs on a connection that enlists in the COM+
+    /// context, and Commit and Rollback vote on that context.
+    /// </summary>
     public abstract class TransactionComPlusBase : ITransaction
     {
+        private readonly List<ITransactionalElement> _elements = new List<ITransactionalElement>();
+
         protected TransactionComPlusBase()
         {
-            throw new NotSupportedException("The replacement LLBLGen runtime does not start COM+ transactions.");
+            ConnectionToUse = CreateConnection();
+            ConnectionToUse.Open();
+            PhysicalTransaction = CreatePhysicalTransaction();
         }
 
         public IDbConnection ConnectionToUse { get; private set; }
         public IDbTransaction PhysicalTransaction { get; private set; }
-        public IsolationLevel TransactionIsolationLevel { get; private set; }
-        public string Name { get; private set; }
+        public IsolationLevel TransactionIsolationLevel { get { return IsolationLevel.Serializable; } }
+        public string Name { get { return "COM+"; } }
 
         protected abstract IDbConnection CreateConnection();
         protected abstract IDbConnection CreateConnection(string connectionString);
         protected abstract IDbTransaction CreatePhysicalTransaction();
 
-        public void Add(ITransactionalElement elementToAdd) { }
-        public void Remove(ITransactionalElement elementToRemove) { }
-        public void Commit() { }
-        public void Rollback() { }
-        public void Dispose() { }
-    }
-}
+        public void Add(ITransactionalElement elementToAdd)
+        {
+            if (_elements.Contains(elementToAdd)) return;
+            _elements.Add(elementToAdd);
+            elementToAdd.Transaction = this;
+        }
 
-namespace SD.LLBLGen.Pro.DQE.Access
-{
-    using SD.LLBLGen.Pro.ORMSupportClasses;
+        public void Remove(ITransactionalElement elementToRemove)
+        {
+            if (_elements.Remove(elementToRemove)) elementToRemove.Transaction = null;
+        }
 
-    /// <summary>The query engine for Access databases over OleDb.</summary>
-    public class DynamicQueryEngine : DynamicQueryEngineBase
-    {
+        public void Commit()
+        {
+            System.EnterpriseServices.ContextUtil.SetComplete();
+            End(true);
+        }
+
+        public void Rollback()
+        {
+            System.EnterpriseServices.ContextUtil.SetAbort();
+            End(false);
+        }
+
+        private void End(bool committed)
+        {
+            foreach (ITransactionalElement element in _elements.ToArray())
+            {
+                if (committed) element.TransactionCommit(); else element.TransactionRollback();
+            }
+            _elements.Clear();
+            ConnectionToUse.Close();
+        }
+
+        public void Dispose()
+        {
+            ConnectionToUse.Dispose();
+        }
     }
 }
