@@ -1,8 +1,7 @@
-// Stand-in for the ActiveX scanner control AxOposScanner_1_9_Lib.AxOPOSScanner (the KioskLine scanner): a
-// device, not to be had here. Only the members BririVikControl calls; the scans come from the file
-// that the device name given to Open names (see ScanSource).
+// Stand-in for the ActiveX scanner control AxOposScanner_1_9_Lib.AxOPOSScanner (the KioskLine scanner): a device, not to be had
+// here. Only the members BririVikControl calls; the scans come from the file that the device name
+// given to Open names (see ScanSource).
 using System;
-using System.Windows.Forms;
 using ScannerStandIns;
 
 namespace AxOposScanner_1_9_Lib
@@ -26,27 +25,11 @@ namespace AxOposScanner_1_9_Lib
     /// Scanner control: Open names the scan file, ClaimDevice and DeviceEnabled make it ready, and each
     /// barcode raises DataEvent with ScanData set while DataEventEnabled is true.
     /// </summary>
-    public class AxOPOSScanner : Control
+    public class AxOPOSScanner : ScannerControlBase
     {
-        private readonly ScanSource goSource;
-        private string gsScanData = String.Empty;
-        private bool gfDecodeData;
-
         public event _IOPOSScannerEvents_DataEventEventHandler DataEvent;
 
-        public AxOPOSScanner()
-        {
-            goSource = new ScanSource(delegate(string asBarcode)
-            {
-                gsScanData = asBarcode;
-                if (DataEvent != null) DataEvent(this, new _IOPOSScannerEvents_DataEventEvent(0));
-            });
-        }
-
-        public string ScanData
-        {
-            get { return gsScanData; }
-        }
+        private bool gfDecodeData;
 
         /// <summary>
         /// Whether ScanData holds the decoded label; the stand-in's barcodes are always plain text.
@@ -57,46 +40,19 @@ namespace AxOposScanner_1_9_Lib
             set { gfDecodeData = value; }
         }
 
-        public bool DeviceEnabled
+        protected override void OnDataEvent()
         {
-            get { return goSource.DeviceEnabled; }
-            set { goSource.DeviceEnabled = value && goSource.Claimed; }
-        }
-
-        public bool DataEventEnabled
-        {
-            get { return goSource.DataEventEnabled; }
-            set { goSource.DataEventEnabled = value && goSource.Opened; }
-        }
-
-        public int Open(string DeviceName)
-        {
-            goSource.Open(DeviceName);
-            return 0;
+            if (DataEvent != null) DataEvent(this, new _IOPOSScannerEvents_DataEventEvent(0));
         }
 
         public int ClaimDevice(int Timeout)
         {
-            goSource.Claimed = goSource.Opened;
-            return goSource.Claimed ? 0 : 101;
+            return ClaimSource();
         }
 
         public int ReleaseDevice()
         {
-            goSource.Claimed = goSource.DeviceEnabled = false;
-            return 0;
-        }
-
-        public int Close()
-        {
-            goSource.Close();
-            return 0;
-        }
-
-        protected override void Dispose(bool disposing)
-        {
-            goSource.Close();
-            base.Dispose(disposing);
+            return ReleaseSource();
         }
     }
 }

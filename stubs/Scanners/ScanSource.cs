@@ -88,4 +88,75 @@ namespace ScannerStandIns
             }
         }
     }
+
+    /// <summary>
+    /// What both stand-in scanner controls share: the scan source, the received barcode and the
+    /// device state properties. Each control names its own claim and release calls and raises its
+    /// own DataEvent.
+    /// </summary>
+    public abstract class ScannerControlBase : Control
+    {
+        private readonly ScanSource goSource;
+        private string gsScanData = String.Empty;
+
+        protected ScannerControlBase()
+        {
+            goSource = new ScanSource(delegate(string asBarcode)
+            {
+                gsScanData = asBarcode;
+                OnDataEvent();
+            });
+        }
+
+        /// <summary>Raises the control's DataEvent for the barcode now in ScanData.</summary>
+        protected abstract void OnDataEvent();
+
+        public string ScanData
+        {
+            get { return gsScanData; }
+        }
+
+        public bool DeviceEnabled
+        {
+            get { return goSource.DeviceEnabled; }
+            set { goSource.DeviceEnabled = value && goSource.Claimed; }
+        }
+
+        public bool DataEventEnabled
+        {
+            get { return goSource.DataEventEnabled; }
+            set { goSource.DataEventEnabled = value && goSource.Opened; }
+        }
+
+        public int Open(string DeviceName)
+        {
+            goSource.Open(DeviceName);
+            return 0;
+        }
+
+        /// <summary>OPOS result 0 (success), or 101 (closed) when the device is not open.</summary>
+        protected int ClaimSource()
+        {
+            goSource.Claimed = goSource.Opened;
+            return goSource.Claimed ? 0 : 101;
+        }
+
+        protected int ReleaseSource()
+        {
+            goSource.Claimed = goSource.DeviceEnabled = false;
+            return 0;
+        }
+
+        public int Close()
+        {
+            goSource.Close();
+            return 0;
+        }
+
+        protected override void Dispose(bool disposing)
+        {
+            goSource.Close();
+            base.Dispose(disposing);
+        }
+    }
 }
