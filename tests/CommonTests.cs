@@ -55,6 +55,20 @@ namespace Tests
         }
 
         [Fact]
+        public void LogExceptionWritesThroughErrorTraceUnderTheProductName()
+        {
+            string lsSource = System.Windows.Forms.Application.ProductName;
+            using (ErrorTraceScope loScope = new ErrorTraceScope("3", "1"))
+            {
+                string lsMessage = "logged " + Guid.NewGuid().ToString("N");
+                ExceptionUtils.LogException(new ApplicationException(lsMessage));
+                Assert.Contains("Error: " + lsMessage, loScope.TraceText);
+                Assert.Contains("Application: " + lsSource + " ended", loScope.TraceText);
+                Assert.Contains("Error:" + lsMessage, loScope.EventLogText(lsSource));
+            }
+        }
+
+        [Fact]
         public void NonNumericTraceSwitchThrowsFromTheConstructor()
         {
             using (new ErrorTraceScope("verbose", null))
