@@ -17,6 +17,13 @@ namespace ELDENIA.WindowsUI.Controls
 		{
 			errorProvider1 = new ErrorProvider();
 			errorProvider1.BlinkStyle = ErrorBlinkStyle.NeverBlink;
+			// Checked again when focus leaves, as the masked text box does; leaving is not stopped.
+			this.Validating += new CancelEventHandler(OnValidating);
+		}
+
+		private void OnValidating(object sender, CancelEventArgs e)
+		{
+			IsValid();
 		}
 
 		[Browsable(true), DefaultValue(true), Category("Behavior"), Description("Specifies if no selection is allowed.")]
