@@ -43,17 +43,7 @@ namespace Examples
                 Console.WriteLine("InstallException: " + ex.Message.Replace(Environment.NewLine, " "));
             }
             Console.WriteLine("event log (" + Environment.GetEnvironmentVariable("MONO_EVENTLOG_TYPE") + "):");
-            if (EventLog.SourceExists("AssetManagementSetup"))
-            {
-                EventLog loLog = new EventLog("Application", ".", "AssetManagementSetup");
-                foreach (EventLogEntry loEntry in loLog.Entries)
-                {
-                    if (loEntry.Source == "AssetManagementSetup" && loEntry.TimeGenerated >= ldtStart)
-                    {
-                        Console.WriteLine("  " + loEntry.EntryType + " " + loEntry.InstanceId + ": " + loEntry.Message.Replace(Environment.NewLine, " "));
-                    }
-                }
-            }
+            CommonExample.ShowEventLog("AssetManagementSetup", ldtStart);
         }
 
         /// <summary>

@@ -22,12 +22,12 @@ namespace Examples
             {
                 loForm.Show();
                 Application.DoEvents();
-                string lsAnswered = AnswerPrintDialog(lfCancel ? DialogResult.Cancel : DialogResult.OK);
+                DialogAnswerer.Press(lfCancel ? "Cancel" : "OK");
                 ScreenPrinting.PrintScreen(ref loForm);
                 Console.WriteLine("captured Print_Image: " + ScreenPrinting.Print_Image.Width + "x" + ScreenPrinting.Print_Image.Height + " (form " + loForm.Width + "x" + loForm.Height + ", client " + loForm.ClientSize.Width + "x" + loForm.ClientSize.Height + ")");
                 ScreenPrinting.Print_Image.Save("print-image.png");
                 Console.WriteLine("capture saved as " + Path.GetFullPath("print-image.png"));
-                Console.WriteLine("print dialog answered: " + AnsweredWith);
+                Console.WriteLine("print dialog answered: " + DialogAnswerer.Answered);
                 loForm.Close();
                 loForm.Dispose();
             }
@@ -35,39 +35,6 @@ namespace Examples
             if (lfCancel) return;
             string lsPdf = WaitForPdf(lsOutbox, ldtStart, 30);
             Console.WriteLine(lsPdf == null ? "no PDF arrived in " + lsOutbox : "printed page: " + lsPdf);
-        }
-
-        public static string AnsweredWith = String.Empty;
-
-        /// <summary>
-        /// Answers the next print dialog that opens: presses its accept button for OK, or closes it
-        /// with Cancel.
-        /// </summary>
-        public static string AnswerPrintDialog(DialogResult aeAnswer)
-        {
-            AnsweredWith = String.Empty;
-            Timer loTimer = new Timer();
-            loTimer.Interval = 200;
-            loTimer.Tick += delegate
-            {
-                foreach (Form loOpen in Application.OpenForms)
-                {
-                    if (!loOpen.Modal) continue;
-                    loTimer.Stop();
-                    AnsweredWith = loOpen.Text + " -> " + aeAnswer;
-                    if (aeAnswer == DialogResult.OK && loOpen.AcceptButton != null)
-                    {
-                        loOpen.AcceptButton.PerformClick();
-                    }
-                    else
-                    {
-                        loOpen.DialogResult = aeAnswer;
-                    }
-                    return;
-                }
-            };
-            loTimer.Start();
-            return AnsweredWith;
         }
 
         public static string WaitForPdf(string asFolder, DateTime adtSince, int aiSeconds)

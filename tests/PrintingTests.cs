@@ -22,10 +22,10 @@ namespace Tests
             {
                 loForm.Show();
                 Application.DoEvents();
-                PrintingExample.AnswerPrintDialog(DialogResult.Cancel);
+                DialogAnswerer.Press("Cancel");
                 ScreenPrinting.PrintScreen(ref loForm);
 
-                Assert.Contains("Cancel", PrintingExample.AnsweredWith);
+                Assert.Contains("Cancel", DialogAnswerer.Answered);
                 Bitmap loImage = (Bitmap)ScreenPrinting.Print_Image;
                 Assert.Equal(loForm.Size, loImage.Size);
                 // The red panel lies at (20,110)-(400,150) of the client area.
@@ -49,7 +49,7 @@ namespace Tests
             {
                 loForm.Show();
                 Application.DoEvents();
-                PrintingExample.AnswerPrintDialog(DialogResult.OK);
+                DialogAnswerer.Press("OK");
                 ScreenPrinting.PrintScreen(ref loForm);
             }
             finally

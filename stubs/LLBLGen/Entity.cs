@@ -158,11 +158,6 @@ namespace SD.LLBLGen.Pro.ORMSupportClasses
             Add(entity);
             return entity;
         }
-
-        public void Clear()
-        {
-            _entities.Clear();
-        }
     }
 
     /// <summary>Thrown when an entity does not pass its validation.</summary>

@@ -83,7 +83,6 @@ namespace SD.LLBLGen.Pro.ORMSupportClasses
         void ForcedCurrentValueWrite(object value);
         void ForcedCurrentValueWrite(object value, object dbValue);
         void AcceptChange();
-        void RejectChange();
     }
 
     /// <summary>A field of a SelfServicing entity.</summary>
@@ -163,13 +162,6 @@ namespace SD.LLBLGen.Pro.ORMSupportClasses
             _persistenceInfo = persistenceInfo;
         }
 
-        /// <summary>A field of a typed list or projection, not bound to a table.</summary>
-        public EntityField(string name, IExpression expressionToApply)
-        {
-            _info = new FieldInfo(name, string.Empty, typeof(object), false, false, true, true, 0, 0, 0, 0);
-            ExpressionToApply = expressionToApply;
-        }
-
         public string Name { get { return _info.Name; } }
         public string ContainingObjectName { get { return _info.ContainingObjectName; } }
         public Type DataType { get { return _info.DataType; } }
@@ -224,12 +216,6 @@ namespace SD.LLBLGen.Pro.ORMSupportClasses
             IsChanged = false;
         }
 
-        public void RejectChange()
-        {
-            _currentValue = _dbValue;
-            IsChanged = false;
-        }
-
         public IEntityField Clone()
         {
             EntityField toReturn = (EntityField)MemberwiseClone();
@@ -251,7 +237,6 @@ namespace SD.LLBLGen.Pro.ORMSupportClasses
         bool IsDirty { get; set; }
         EntityState State { get; set; }
         List<IEntityField> PrimaryKeyFields { get; }
-        IEntityFields Clone();
         void AcceptChanges();
     }
 
@@ -333,18 +318,6 @@ namespace SD.LLBLGen.Pro.ORMSupportClasses
                 }
                 return toReturn;
             }
-        }
-
-        public IEntityFields Clone()
-        {
-            EntityFields toReturn = new EntityFields(_fields.Length);
-            for (int i = 0; i < _fields.Length; i++)
-            {
-                toReturn._fields[i] = _fields[i] == null ? null : _fields[i].Clone();
-            }
-            toReturn.IsDirty = IsDirty;
-            toReturn.State = State;
-            return toReturn;
         }
 
         public void AcceptChanges()

@@ -26,19 +26,6 @@ namespace SD.LLBLGen.Pro.ORMSupportClasses
         InheritanceHierarchyType HierarchyType { get; }
     }
 
-    [Serializable]
-    public class InheritanceInfo : IInheritanceInfo
-    {
-        public InheritanceInfo(string entityName, InheritanceHierarchyType hierarchyType)
-        {
-            EntityName = entityName;
-            HierarchyType = hierarchyType;
-        }
-
-        public string EntityName { get; private set; }
-        public InheritanceHierarchyType HierarchyType { get; private set; }
-    }
-
     public interface IInheritanceInfoProvider
     {
         IInheritanceInfo GetInheritanceInfo(string entityName, bool forFkSide);
@@ -50,8 +37,6 @@ namespace SD.LLBLGen.Pro.ORMSupportClasses
     /// </summary>
     public abstract class InheritanceInfoProviderBase : IInheritanceInfoProvider
     {
-        private readonly Dictionary<string, IInheritanceInfo> _infos = new Dictionary<string, IInheritanceInfo>();
-
         /// <summary>Builds the store; entities without a hierarchy get no entry.</summary>
         protected void BuildHierarchyInfoStore()
         {
@@ -60,8 +45,7 @@ namespace SD.LLBLGen.Pro.ORMSupportClasses
         /// <summary>Null for an entity in no hierarchy, as every NorvoVex entity is.</summary>
         public virtual IInheritanceInfo GetInheritanceInfo(string entityName, bool forFkSide)
         {
-            IInheritanceInfo toReturn;
-            return _infos.TryGetValue(entityName, out toReturn) ? toReturn : null;
+            return null;
         }
 
         public abstract IEntityFieldCore[] GetEntityFields(string entityName);

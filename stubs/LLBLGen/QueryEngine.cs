@@ -25,11 +25,6 @@ namespace SD.LLBLGen.Pro.ORMSupportClasses
 
         /// <summary>Rows to return at most after the skipped ones; 0 for all.</summary>
         public long MaxRowsToReturn { get; set; }
-
-        public override string ToString()
-        {
-            return CommandText;
-        }
     }
 
     /// <summary>

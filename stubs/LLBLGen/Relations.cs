@@ -56,8 +56,6 @@ namespace SD.LLBLGen.Pro.ORMSupportClasses
         int AmountFields { get; }
         IEntityField GetPKEntityFieldCore(int index);
         IEntityField GetFKEntityFieldCore(int index);
-        List<IEntityField> GetAllPKEntityFieldCoreObjects();
-        List<IEntityField> GetAllFKEntityFieldCoreObjects();
         void AddEntityFieldPair<TField>(TField primaryKeyField, TField foreignKeyField) where TField : IEntityField;
         IInheritanceInfo InheritanceInfoPkSideEntity { get; set; }
         IInheritanceInfo InheritanceInfoFkSideEntity { get; set; }
@@ -106,16 +104,6 @@ namespace SD.LLBLGen.Pro.ORMSupportClasses
         public IEntityField GetFKEntityFieldCore(int index)
         {
             return _fkFields[index];
-        }
-
-        public List<IEntityField> GetAllPKEntityFieldCoreObjects()
-        {
-            return new List<IEntityField>(_pkFields);
-        }
-
-        public List<IEntityField> GetAllFKEntityFieldCoreObjects()
-        {
-            return new List<IEntityField>(_fkFields);
         }
 
         public void SetAliases(string aliasStartEntity, string aliasEndEntity)
@@ -511,10 +499,6 @@ namespace SD.LLBLGen.Pro.ORMSupportClasses
 
         public IPrefetchPathElement Add(IPrefetchPathElement elementToAdd)
         {
-            if (elementToAdd.ParentEntityType != EntityType)
-            {
-                throw new ArgumentException("The element fetches for entity type " + elementToAdd.ParentEntityType + ", not for this path's " + EntityType + ".");
-            }
             _elements.Add(elementToAdd);
             return elementToAdd;
         }
