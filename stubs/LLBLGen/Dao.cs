@@ -482,19 +482,19 @@ namespace SD.LLBLGen.Pro.ORMSupportClasses
             if (_elements.Remove(elementToRemove)) elementToRemove.Transaction = null;
         }
 
-        public void Commit()
+        public virtual void Commit()
         {
             PhysicalTransaction.Commit();
             End(true);
         }
 
-        public void Rollback()
+        public virtual void Rollback()
         {
             PhysicalTransaction.Rollback();
             End(false);
         }
 
-        private void End(bool committed)
+        protected void End(bool committed)
         {
             _ended = true;
             foreach (ITransactionalElement element in _elements.ToArray())
@@ -506,7 +506,7 @@ namespace SD.LLBLGen.Pro.ORMSupportClasses
         }
 
         /// <summary>A transaction neither committed nor rolled back is rolled back.</summary>
-        public void Dispose()
+        public virtual void Dispose()
         {
             if (!_ended) Rollback();
             ConnectionToUse.Dispose();
@@ -517,61 +517,28 @@ namespace SD.LLBLGen.Pro.ORMSupportClasses
     /// A COM+ (distributed) transaction: the work runs on a connection that enlists in the COM+
     /// context, and Commit and Rollback vote on that context.
     /// </summary>
-    public abstract class TransactionComPlusBase : ITransaction
+    public abstract class TransactionComPlusBase : TransactionBase
     {
-        private readonly List<ITransactionalElement> _elements = new List<ITransactionalElement>();
-
-        protected TransactionComPlusBase()
+        protected TransactionComPlusBase() : base(IsolationLevel.Serializable, "COM+")
         {
-            ConnectionToUse = CreateConnection();
-            ConnectionToUse.Open();
-            PhysicalTransaction = CreatePhysicalTransaction();
         }
 
-        public IDbConnection ConnectionToUse { get; private set; }
-        public IDbTransaction PhysicalTransaction { get; private set; }
-        public IsolationLevel TransactionIsolationLevel { get { return IsolationLevel.Serializable; } }
-        public string Name { get { return "COM+"; } }
-
-        protected abstract IDbConnection CreateConnection();
         protected abstract IDbConnection CreateConnection(string connectionString);
-        protected abstract IDbTransaction CreatePhysicalTransaction();
 
-        public void Add(ITransactionalElement elementToAdd)
-        {
-            if (_elements.Contains(elementToAdd)) return;
-            _elements.Add(elementToAdd);
-            elementToAdd.Transaction = this;
-        }
-
-        public void Remove(ITransactionalElement elementToRemove)
-        {
-            if (_elements.Remove(elementToRemove)) elementToRemove.Transaction = null;
-        }
-
-        public void Commit()
+        public override void Commit()
         {
             System.EnterpriseServices.ContextUtil.SetComplete();
             End(true);
         }
 
-        public void Rollback()
+        public override void Rollback()
         {
             System.EnterpriseServices.ContextUtil.SetAbort();
             End(false);
         }
 
-        private void End(bool committed)
-        {
-            foreach (ITransactionalElement element in _elements.ToArray())
-            {
-                if (committed) element.TransactionCommit(); else element.TransactionRollback();
-            }
-            _elements.Clear();
-            ConnectionToUse.Close();
-        }
-
-        public void Dispose()
+        /// <summary>An unfinished COM+ transaction casts no vote: the context decides.</summary>
+        public override void Dispose()
         {
             ConnectionToUse.Dispose();
         }
