@@ -80,7 +80,7 @@ namespace NorvoVex.StoredProcedureCallerClasses
 			{
 				// Any flag other than Y, N or B, null included, adds a condition that cannot hold,
 				// so the view is empty.
-				rowFilter.Append(" and IsActive = True and IsActive = False");
+				rowFilter.Append(" and IsPersonActive = True and IsPersonActive = False");
 			}
 			defaultDataView.RowFilter = rowFilter.ToString();
 			return defaultDataView;
