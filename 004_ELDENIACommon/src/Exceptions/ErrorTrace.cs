@@ -136,7 +136,7 @@ namespace ELDENIA.Common.Exceptions
                 String sTrace = String.Empty;
                 String sMessage = String.Empty; 
                 string sSource = String.Empty;
-                OleDbConnection sql; 
+                OleDbConnection sql = null; 
 
 
                 // Every failure while logging to the database, including a missing config key or a
@@ -189,11 +189,13 @@ namespace ELDENIA.Common.Exceptions
                     // The OLE DB parameters are positional, so the three AddWithValue calls must
                     // stay in the same order as the question marks. Their names are ignored.
                     sInsert = "Insert Into Exceptions (Message, Source, StackTrace) Values (?, ?, ?)";
-                    OleDbCommand cmd = new OleDbCommand(sInsert, sql);
-                    cmd.Parameters.AddWithValue("@Message", sMessage);
-                    cmd.Parameters.AddWithValue("@Source", sSource);
-                    cmd.Parameters.AddWithValue("@StackTrace", sTrace);
-                    cmd.ExecuteNonQuery();
+                    using (OleDbCommand cmd = new OleDbCommand(sInsert, sql))
+                    {
+                        cmd.Parameters.AddWithValue("@Message", sMessage);
+                        cmd.Parameters.AddWithValue("@Source", sSource);
+                        cmd.Parameters.AddWithValue("@StackTrace", sTrace);
+                        cmd.ExecuteNonQuery();
+                    }
 
                 }
                 catch (Exception exp)
@@ -205,6 +207,10 @@ namespace ELDENIA.Common.Exceptions
                         Trace.WriteLineIf(m_tsTraceSwitch.TraceVerbose, exp.StackTrace);
                         Trace.WriteLineIf(m_tsTraceSwitch.TraceVerbose, "------------------------------------");
                     }
+                }
+                finally
+                {
+                    if (sql != null) sql.Dispose();
                 }
         }
 
