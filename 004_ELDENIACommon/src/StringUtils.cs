@@ -18,7 +18,7 @@ namespace ELDENIA.Common
 		/// </summary>
 		/// <param name="StringToPrepare">String to prepare.</param>
 		/// <returns>Prepared string with all quotes doubled.</returns>
-		public string DoubleAllQuotes(string StringToPrepare)
+		public static string DoubleAllQuotes(string StringToPrepare)
 		{
 			string result = StringToPrepare;
 
