@@ -34,7 +34,7 @@ namespace EvbeDex
          // set trace level
          if (sTraceSwitch.Length==0)
          {
-            sTraceSwitch = "";
+            sTraceSwitch = "0";
          }
          // The number is cast directly to TraceLevel, where 0 is Off, 1 is Error, 2 is Warning, 3
          // is Info and 4 is Verbose.
@@ -123,7 +123,7 @@ namespace EvbeDex
       {
          string lsSQL = string.Empty;         
          string I_Detail = string.Empty;
-         OleDbConnection lDGTraceConnError;
+         OleDbConnection lDGTraceConnError = null;
          string ErrMessage = string.Empty;
          string ErrSource = string.Empty;
          try
@@ -175,6 +175,7 @@ namespace EvbeDex
             cmd.Parameters.AddWithValue("@Source", ErrSource);
             cmd.Parameters.AddWithValue("@StackTrace", I_Detail);
             cmd.ExecuteNonQuery();
+            cmd.Dispose();
          }
          catch (Exception e)
          {
@@ -185,6 +186,11 @@ namespace EvbeDex
                Trace.WriteLineIf(m_tsTraceSwitch.TraceVerbose, e.StackTrace);
                Trace.WriteLineIf(m_tsTraceSwitch.TraceVerbose,  "------------------------------------");
             }
+         }
+         finally
+         {
+            if (lDGTraceConnError != null)
+               lDGTraceConnError.Close();
          }
       }
 
