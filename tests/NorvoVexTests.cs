@@ -287,6 +287,10 @@ namespace Tests
             DataTable ldtAssets = LLBLGenUtils.CollectionToDataTable(loAssets);
             Assert.Equal(43, ldtAssets.Rows[0]["AssetID"]);
             Assert.Equal("27 inch", ldtAssets.Rows[0]["Notes"]);
+
+            loAssets.Add(new AssetEntity());
+            ldtAssets = LLBLGenUtils.CollectionToDataTable(loAssets);
+            Assert.Equal(DBNull.Value, ldtAssets.Rows[1]["AssetID"]);
         }
 
         [Fact]

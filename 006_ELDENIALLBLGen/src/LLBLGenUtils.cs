@@ -196,9 +196,9 @@ namespace ELDENIA.LLBLGen
         DataRow rowToAdd = dt.NewRow();
         for (int i = 0; i <= fields.Count - 1; i++)
         {
-          // A null current value needs a DataTable that accepts it for that column; the column
+          // A null current value is stored as DBNull.Value; the column
           // types follow the field data types.
-          rowToAdd[((IFieldInfo)entity.Fields[i]).Name] = ((IEntityFieldCore)entity.Fields[i]).CurrentValue;
+          rowToAdd[((IFieldInfo)entity.Fields[i]).Name] = ((IEntityFieldCore)entity.Fields[i]).CurrentValue ?? DBNull.Value;
         }
         dt.Rows.Add(rowToAdd);
       }
