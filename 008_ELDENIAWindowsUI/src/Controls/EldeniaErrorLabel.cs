@@ -49,7 +49,7 @@ namespace ELDENIA.WindowsUI.Controls
 				// The label uses AutoEllipsis and can cut long text short, so the tooltip carries
 				// the full text. It is set before the placeholder step, so in the designer it
 				// shows the assigned text.
-				this.toolTip1.SetToolTip(this, this.Text);
+				this.toolTip1.SetToolTip(this.lblErrorText, this.Text);
 				// The placeholder must be applied before the icon check, so that the icon reflects
 				// the text actually shown.
 				this.SetDesignerDefaultText();
