@@ -235,6 +235,21 @@ namespace Tests
             loBox.ValidateOnSave = EldeniaMaskedTextBox.Validate.None;
             Assert.True(loBox.IsValid());
         }
+
+        [Fact]
+        public void ValuesSetInCodeAndUnmaskedNumbersKeepTheirType()
+        {
+            EldeniaMaskedTextBox loRate = new EldeniaMaskedTextBox();
+            loRate.Masked = EldeniaMaskedTextBox.Mask.Percent;
+            loRate.Value = 0.3145m;
+            Assert.Equal("31.45%", loRate.Text);
+
+            EldeniaMaskedTextBox loCount = new EldeniaMaskedTextBox();
+            loCount.Value = 5;
+            loCount.Text = "1,234";
+            goValidating.Invoke(loCount, new object[] { new CancelEventArgs() });
+            Assert.Equal(1234, loCount.Value);
+        }
     }
 
     public class WindowsUtilsTests

@@ -2,6 +2,7 @@ using System;
 using System.ComponentModel;
 using System.Windows.Forms;
 using System.Text.RegularExpressions;
+using System.Globalization;
 using ELDENIA.Common;
 
 namespace ELDENIA.WindowsUI.Controls
@@ -51,7 +52,7 @@ namespace ELDENIA.WindowsUI.Controls
                         //(formatvalue tries to format only to text box display) just carry on with setting the value
                         //if not, create errors.
 
-                        try { if (value.ToString() == "") { this.Text = ""; } else { FormatValue(value.ToString()); errorProvider1.SetError(this, ""); } }
+                        try { if (value.ToString() == "") { this.Text = ""; } else { if (m_mask == Mask.Percent && !(value is string)) { this.Text = FormatPercent(Convert.ToDecimal(value), _percentStoredAsDecimal, DecimalPlaces, NegativeWithParentheses); } else { FormatValue(value.ToString()); } errorProvider1.SetError(this, ""); } }
                         catch (Exception e)
                         {
                             this.Text = value.ToString();
@@ -909,7 +910,7 @@ namespace ELDENIA.WindowsUI.Controls
                         }
                         else
                         {
-                            oValue = decimal.Parse(asValue);
+                            oValue = decimal.Parse(asValue, NumberStyles.Number | NumberStyles.AllowParentheses);
                         }
                     }
                     catch     
@@ -938,8 +939,8 @@ namespace ELDENIA.WindowsUI.Controls
                     }
                     break;
                 // With no mask, text is converted back to the runtime type family of the current
-                // Value: int for the integer types, decimal for the floating types. Other types
-                // keep the string.
+                // Value: int for the integer types, decimal for the floating types, DateTime for dates.
+                // Other types, and text that does not parse, keep the string.
                 case Mask.None:
                     if(Value != null)
                     {
@@ -952,7 +953,8 @@ namespace ELDENIA.WindowsUI.Controls
                                 if(asValue.Trim() == "") { oValue = 0; }
                                 else
                                 {
-                                    oValue = int.Parse(asValue);
+                                    try { oValue = int.Parse(asValue, NumberStyles.Number | NumberStyles.AllowParentheses); }
+                                    catch { oValue = asValue; }
                                 }
                                 break;
                             case "System.Single":
@@ -961,8 +963,13 @@ namespace ELDENIA.WindowsUI.Controls
                                 if(asValue.Trim() == "") { oValue = 0; }
                                 else
                                 {
-                                    oValue = decimal.Parse(asValue);
+                                    try { oValue = decimal.Parse(asValue, NumberStyles.Number | NumberStyles.AllowParentheses); }
+                                    catch { oValue = asValue; }
                                 }
+                                break;
+                            case "System.DateTime":
+                                try { oValue = DateTime.Parse(asValue); }
+                                catch { oValue = asValue; }
                                 break;
                             default:
                                 break;
