@@ -136,9 +136,11 @@ namespace Tests
 
             loArgs.PrinterCopies = 1;
             loArgs.ReportId = 13;
+            loArgs.ExportType = "XLS";
             lhtParms = loArgs.ToHashtable();
             Assert.False(lhtParms.ContainsKey("PrinterCopies"));
             Assert.Equal(13, lhtParms["ReportId"]);
+            Assert.Equal("XLS", lhtParms["ExportType"]);
 
             loArgs.ReportParms.Add("@Location", 5);
             Assert.Throws<ArgumentException>(() => loArgs.ToHashtable());

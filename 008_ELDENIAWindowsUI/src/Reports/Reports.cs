@@ -111,8 +111,8 @@ namespace ELDENIA.WindowsUI.Reports
 			get
 			{
 				// Empty means PDF, and the default is stored on first read. This value sets the
-				// saved file's extension and the PrintPDFLocally check; ToHashtable always sends
-				// "PDF" to the service.
+				// saved file's extension and the PrintPDFLocally check; ToHashtable also sends
+				// it to the service.
 				if(_exportType == String.Empty)
 				{
 					_exportType = "PDF";
@@ -341,11 +341,11 @@ namespace ELDENIA.WindowsUI.Reports
 			}
 			if(!this.ReportParms.ContainsKey("ExportType"))
 			{
-				this.ReportParms.Add("ExportType", "PDF");
+				this.ReportParms.Add("ExportType", this.ExportType);
 			}
 			else
 			{
-				this.ReportParms["ExportType"] = "PDF";
+				this.ReportParms["ExportType"] = this.ExportType;
 			}
 			if(!this.ReportParms.ContainsKey("PrinterName"))
 			{
