@@ -292,6 +292,10 @@ namespace Tests
             TreeNode loA2 = loA.Nodes.Add("A2");
             loA2.Tag = "a2";
             Assert.Same(loA2, WindowsUtils.TreeUtils.FindTagInNode(loTree.Nodes, "a2"));
+            TreeNode loB = loTree.Nodes.Add("B");
+            TreeNode loB1 = loB.Nodes.Add("B1");
+            loB1.Tag = "b1";
+            Assert.Same(loB1, WindowsUtils.TreeUtils.FindTagInNode(loTree.Nodes, "b1"));
 
             WindowsUtils.TreeUtils.SetAllNodes(loTree.Nodes, true);
             Assert.True(loA2.Checked);

@@ -110,10 +110,10 @@ namespace ELDENIA.WindowsUI
             search.ShowInTaskbar = false;
             search.ShowDialog(c);
 
-            // This waits on the child's c.ar, not the search form's. A null search Tag then closes
-            // the child that was just shown.
-            if (c.ar != null && !c.ar.IsCompleted)
-                c.ar.AsyncWaitHandle.WaitOne();
+            // This waits on the search form's search.ar so its Tag is set. A null search Tag then
+            // closes the child that was just shown.
+            if (search.ar != null && !search.ar.IsCompleted)
+                search.ar.AsyncWaitHandle.WaitOne();
 
             if (search.Tag == null)
             {
@@ -373,8 +373,8 @@ namespace ELDENIA.WindowsUI
                 foreach (TreeNode c in t)
                 {
                     // Depth-first, and the first match wins. Equals is called on each visited
-                    // node's Tag, so those nodes need a non-null Tag.
-                    if (c.Tag.Equals(tag))
+                    // node's non-null Tag; nodes without a Tag are skipped.
+                    if (c.Tag != null && c.Tag.Equals(tag))
                         return c;
 
                     if (c.Nodes.Count > 0)
