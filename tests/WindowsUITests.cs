@@ -130,6 +130,18 @@ namespace Tests
 
             AssetForm.PressKey(goForm, Keys.F7);
             Assert.Equal("F7", goForm.LastFKey);
+
+            ComboBox loCombo = new ComboBox();
+            goForm.GeneralPage.Controls.Add(loCombo);
+            goForm.MakeMeReadOnly(goForm.GeneralPage, true);
+            int liKeyDowns = 0;
+            goForm.KeyDown += delegate { liKeyDowns++; };
+            MethodInfo loProcessKey = typeof(Control).GetMethod("ProcessKeyMessage", BindingFlags.Instance | BindingFlags.NonPublic);
+            foreach (int liMessage in new int[] { 0x100, 0x101 })
+            {
+                loProcessKey.Invoke(loCombo, new object[] { Message.Create(loCombo.Handle, liMessage, (IntPtr)Keys.F8, IntPtr.Zero) });
+            }
+            Assert.Equal(1, liKeyDowns);
         }
 
         [Fact]

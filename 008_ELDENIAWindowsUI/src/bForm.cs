@@ -1034,7 +1034,7 @@ namespace ELDENIA.WindowsUI
 						this.CheckBoxDisableAndMakeLookGood(ref MyCheckBox, DoReadOnly);
 						break;
 					case "C1TrueDBGrid":
-						MyControl.Enabled = DoReadOnly;
+						MyControl.Enabled = !DoReadOnly;
 						MyControl.BackColor = (DoReadOnly ? System.Drawing.SystemColors.ControlLight : System.Drawing.SystemColors.ControlLightLight);
 						break;
 					case "TabPage":
@@ -1115,7 +1115,7 @@ namespace ELDENIA.WindowsUI
 			{
 				e.Handled = true;
 			}
-			else
+			else if (!this.KeyPreview)
 			{
 				base.OnKeyDown(e);
 			}
