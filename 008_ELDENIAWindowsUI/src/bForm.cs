@@ -1110,7 +1110,7 @@ namespace ELDENIA.WindowsUI
 		private void ComboDisabledKeyActionsHandler(object sender, System.Windows.Forms.KeyEventArgs e)
 		{
 			// Up, Down and Delete would change the value, so they are swallowed; other keys go on
-			// to the form's key handling.
+			// to the form's key handling, which with KeyPreview on has seen them already.
 			if ((e.KeyCode == System.Windows.Forms.Keys.Up) || (e.KeyCode == System.Windows.Forms.Keys.Down) || (e.KeyCode == System.Windows.Forms.Keys.Delete))
 			{
 				e.Handled = true;
