@@ -48,7 +48,7 @@ namespace ELDENIA.WindowsUI.Controls
                 if (Text == "" || _Value != Value || value != Value)
                 {
                     if (value != null && _skipValueSetCode == false)
-                    { //case 30023: If the set is fired from the UnformatValue after validation, do not go through the FormatValue
+                    { //If the set is fired from the UnformatValue after validation, do not go through the FormatValue
                         //(formatvalue tries to format only to text box display) just carry on with setting the value
                         //if not, create errors.
 
@@ -396,7 +396,7 @@ namespace ELDENIA.WindowsUI.Controls
             }
             try
             {
-                //case 30023: setting a flag to let the set code to ignore retrying to process after getting the
+                //setting a flag to let the set code to ignore retrying to process after getting the
                 //values from UnformatValue. 
                 _skipValueSetCode = true;
                 // When validation failed, the raw text is stored unchanged rather than
