@@ -294,9 +294,9 @@ namespace ELDENIA.WindowsUI
 				case (System.Windows.Forms.Keys.Enter):
 					if (this.ActiveControl != null)
 					{
-						if (((object)this.ActiveControl is TextBoxBase))
+						if (this.ActiveControl is TextBoxBase)
 						{
-							TextBoxBase c = ((TextBoxBase)((object)this.ActiveControl));
+							TextBoxBase c = (TextBoxBase)this.ActiveControl;
 							if (!c.Multiline)
 							{
 								e.Handled = true;
