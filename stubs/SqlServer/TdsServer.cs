@@ -200,7 +200,7 @@ namespace SqlServerStandIn
         private static void Login(TdsWriter aoReply)
         {
             aoReply.EnvChange(1, "ELDENIA", "master");
-            aoReply.EnvChangeBytes(7, new byte[] { 0x09, 0x04, 0xD0, 0x00, 0x34 });
+            aoReply.EnvChangeBytes(7, TdsWriter.gabCollation);
             aoReply.EnvChange(4, giPacketSize.ToString(), giPacketSize.ToString());
             aoReply.LoginAck();
             aoReply.Done(0xFD, 0x0000, 0);

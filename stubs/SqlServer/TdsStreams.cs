@@ -133,7 +133,7 @@ namespace SqlServerStandIn
     /// </summary>
     public class TdsWriter
     {
-        private static readonly byte[] gabCollation = { 0x09, 0x04, 0xD0, 0x00, 0x34 };
+        internal static readonly byte[] gabCollation = { 0x09, 0x04, 0xD0, 0x00, 0x34 };
         private readonly MemoryStream goData = new MemoryStream();
 
         public byte[] ToArray()
