@@ -492,12 +492,8 @@ namespace ELDENIA.WindowsUI.Reports
 		
 			string tempryPath = Environment.GetFolderPath(Environment.SpecialFolder.InternetCache) + "\\" + lTestReportFile + "." + lExportType;
 
-			MemoryStream ms = new MemoryStream();
 			FileStream myfile= new FileStream(tempryPath, FileMode.Create, FileAccess.ReadWrite);
-			byte[] singleByte=new Byte[byteSize+1];
-			singleByte=lReturnBuffer;
-			// Writes exactly the returned bytes; the extra byte in the new array is never used.
-			myfile.Write(singleByte,0,byteSize);
+			myfile.Write(lReturnBuffer,0,byteSize);
             
 			myfile.Close();
 			return tempryPath;
