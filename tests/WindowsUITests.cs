@@ -169,6 +169,29 @@ namespace Tests
             Assert.Equal("AB1234", goForm.Email.Text);
         }
 
+        [Fact]
+        public void MarqueeScrollsOnTheFormsThread()
+        {
+            // With the check on, a label moved from the animation thread ends the process.
+            Control loLead = goForm.Marquee.Controls[0];
+            int liStart = loLead.Left;
+            Control.CheckForIllegalCrossThreadCalls = true;
+            try
+            {
+                DateTime ldtEnd = DateTime.Now.AddSeconds(1);
+                while (DateTime.Now < ldtEnd)
+                {
+                    Application.DoEvents();
+                    System.Threading.Thread.Sleep(10);
+                }
+            }
+            finally
+            {
+                Control.CheckForIllegalCrossThreadCalls = false;
+            }
+            Assert.NotEqual(liStart, loLead.Left);
+        }
+
         public void Dispose()
         {
             goForm.Close();

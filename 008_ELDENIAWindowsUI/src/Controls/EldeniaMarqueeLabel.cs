@@ -234,36 +234,56 @@ namespace ELDENIA.WindowsUI.Controls
 				// sleep ends.
 				while(!_exit)
 				{
-					_l.lLead.Left-=_l._distance;
-					_l.lTrail.Left-=_l._distance;
-					// The lead has moved fully past the left edge, so it is placed after the trail
-					// to keep the loop gapless.
-					if(_l.lLead.Left+_l.lLead.Width<=0)
+					// The labels belong to the UI thread, so each step runs there; a control that has
+					// no window yet or is being disposed skips the step.
+					try
 					{
-						// A trail at least as wide as the control gets the lead right after its
-						// end. For example, a trail of width 150 at left -20 puts the lead at 130.
-						if(_l.lTrail.Width>=_l.Width)
+						if(_l.IsHandleCreated)
 						{
-							_l.lLead.Left=_l.lTrail.Width+_l.lTrail.Left;
-						}
-						else
-						{
-							_l.lLead.Left=_l.lTrail.Left+_l.Width;
-						}
+							_l.Invoke(new MethodInvoker(delegate
+							{
+								if(_exit)
+								{
+									return;
+								}
+								_l.lLead.Left-=_l._distance;
+								_l.lTrail.Left-=_l._distance;
+								// The lead has moved fully past the left edge, so it is placed after the trail
+								// to keep the loop gapless.
+								if(_l.lLead.Left+_l.lLead.Width<=0)
+								{
+									// A trail at least as wide as the control gets the lead right after its
+									// end. For example, a trail of width 150 at left -20 puts the lead at 130.
+									if(_l.lTrail.Width>=_l.Width)
+									{
+										_l.lLead.Left=_l.lTrail.Width+_l.lTrail.Left;
+									}
+									else
+									{
+										_l.lLead.Left=_l.lTrail.Left+_l.Width;
+									}
 
-					}
-					// This mirrors the lead case, with the roles of the two labels swapped.
-					if(_l.lTrail.Left+_l.lTrail.Width<=0)
-					{
-						if(_l.lLead.Width>=_l.Width)
-						{
-							_l.lTrail.Left=_l.lLead.Width+_l.lLead.Left;
-						}
-						else
-						{
-							_l.lTrail.Left=_l.lLead.Left+_l.Width;
+								}
+								// This mirrors the lead case, with the roles of the two labels swapped.
+								if(_l.lTrail.Left+_l.lTrail.Width<=0)
+								{
+									if(_l.lLead.Width>=_l.Width)
+									{
+										_l.lTrail.Left=_l.lLead.Width+_l.lLead.Left;
+									}
+									else
+									{
+										_l.lTrail.Left=_l.lLead.Left+_l.Width;
 							
+									}
+								}
+							}));
 						}
+					}
+					catch(InvalidOperationException)
+					{
+						// The window went away between the check and the call (ObjectDisposedException
+						// derives from it); the loop ends once Exit has been called.
 					}
 					// Speed is the pause in milliseconds between steps, and Distance is the pixels
 					// moved per step.
