@@ -69,12 +69,13 @@ namespace ELDENIA.Common.Printing
 			// The raster code is passed as a raw integer; the copy covers only ClientRectangle, so
 			// title bar and borders are never captured.
 			ScreenPrinting.BitBlt(dc3, 0, 0, frmActive.ClientRectangle.Width, frmActive.ClientRectangle.Height,dc1,0, 0, 13369376);
+			// Each handle from GetHdc must be released before its Graphics is disposed, and the
+			// bitmap's before it is cloned, so the copied pixels are in it.
+			myGraphics.ReleaseHdc(dc1);
+			memoryGraphics.ReleaseHdc(dc3);
 			// A clone is kept because MyBitmap is disposed below; the clone must outlive this
 			// method for the PrintPage handler.
 			Print_Image = (Image)MyBitmap.Clone();
-			// Each handle from GetHdc must be released before its Graphics is disposed.
-			myGraphics.ReleaseHdc(dc1);
-			memoryGraphics.ReleaseHdc(dc3);
 			myGraphics.Dispose();
 			memoryGraphics.Dispose();
 			MyBitmap.Dispose();
